@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Dravebex.Word.Tests
@@ -25,22 +26,12 @@ namespace Dravebex.Word.Tests
 
             var list = word.Parse("able ['eibl] adj. able\r\n\r\n123 --\r\nthing [4i8] n. object\r\nhello\r\n");
 
-            Assert.Equal(3, list.Count);
-
-            Assert.Equal("able", list[0].Word);
-            Assert.Equal("ˈeibl", list[0].SoundMark);
-            Assert.Equal("adj. able", list[0].Meaning);
-            Assert.Equal("CET4", list[0].Type);
-
-            Assert.Equal("thing", list[1].Word);
-            Assert.Equal("θiŋ", list[1].SoundMark);
-            Assert.Equal("n. object", list[1].Meaning);
-            Assert.Equal("CET4", list[1].Type);
-
-            Assert.Equal("hello", list[2].Word);
-            Assert.Null(list[2].SoundMark);
-            Assert.Null(list[2].Meaning);
-            Assert.Null(list[2].Type);
+            Assert.Equal(new (string, string, string, string)[]
+            {
+                ("able", "ˈeibl", "adj. able", "CET4"),
+                ("thing", "θiŋ", "n. object", "CET4"),
+                ("hello", null, null, null),
+            }, list.Select(i => (i.Word, i.SoundMark, i.Meaning, i.Type)));
         }
 
         [Theory]
@@ -69,13 +60,8 @@ namespace Dravebex.Word.Tests
             {
                 var list = new WordFileReader().Read(path);
 
-                Assert.Equal(2, list.Count);
-                Assert.Equal("father", list[0].Word);
-                Assert.Equal("ˈfɑ:ðə", list[0].SoundMark);
-                Assert.Equal("n. parent", list[0].Meaning);
-                Assert.Equal("fish", list[1].Word);
-                Assert.Equal("fiʃ", list[1].SoundMark);
-                Assert.Equal("n. animal", list[1].Meaning);
+                Assert.Equal(new[] { ("father", "ˈfɑ:ðə", "n. parent"), ("fish", "fiʃ", "n. animal") },
+                    list.Select(i => (i.Word, i.SoundMark, i.Meaning)));
             }
             finally
             {
