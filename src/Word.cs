@@ -22,16 +22,16 @@ namespace Dravebex.Word
         {
             // The first separator found past index 0 anywhere in the text is used for every line.
             // If none is found, a space is used.
-            string[] aa = { "|", "]", " " };
+            string[] separators = { "|", "]", " " };
 
-            string word = " ";
+            string separator = " ";
 
-            foreach (string p in aa)
+            foreach (string p in separators)
             {
                 // "> 0" ignores a separator at the very start of the text.
                 if (text.IndexOf(p) > 0)
                 {
-                    word = p;
+                    separator = p;
                     break;
                 }
             }
@@ -67,12 +67,12 @@ namespace Dravebex.Word
                     try
                     {
                         // A line without the separator becomes a Word-only entry.
-                        if (line.IndexOf(word) >= 0)
+                        if (line.IndexOf(separator) >= 0)
                         {
                             // For example, with "]" as separator, "able [ˈeibl] adj." gives Word
                             // "able [ˈeibl". The transcription is then cut out, leaving Word
                             // "able", SoundMark "ˈeibl" and Meaning "adj.".
-                            info.Word = line.Substring(0, line.IndexOf(word));
+                            info.Word = line.Substring(0, line.IndexOf(separator));
 
                             if (info.Word.IndexOf("[") > 0)
                             {
@@ -93,7 +93,7 @@ namespace Dravebex.Word
                             }
 
                             // The +1 skip works because every separator is a single character.
-                            info.Meaning = line.Substring(line.IndexOf(word) + 1).Trim();
+                            info.Meaning = line.Substring(line.IndexOf(separator) + 1).Trim();
 
                             // The type set through SetType is copied onto every parsed entry.
                             if (!string.IsNullOrEmpty(m_type))
