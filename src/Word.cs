@@ -56,10 +56,6 @@ namespace Dravebex.Word
                     if (line.Contains("able"))
                     {
                         System.Console.WriteLine("fsdafd");
-
-                        string mmmm = "able [ˈeibl";
-
-                        mmmm.IndexOf("[");
                     }
 
                     WordInfo info = new WordInfo();
