@@ -35,11 +35,9 @@ namespace Dravebex.Word
         {
             string text = source;
 
-            System.Collections.Generic.Dictionary<string, string>.Enumerator enumerator = words.GetEnumerator();
-
-            while (enumerator.MoveNext())
+            foreach (KeyValuePair<string, string> pair in words)
             {
-                text = text.Replace(enumerator.Current.Key, enumerator.Current.Value);
+                text = text.Replace(pair.Key, pair.Value);
             }
 
             return text;
