@@ -18,10 +18,8 @@ namespace Dravebex.Word
 
             words.Clear();
 
-            string filePath = path;
-
             // Encoding.Default is the system ANSI code page, so files must be saved in it.
-            StreamReader reader = new StreamReader(filePath, Encoding.Default);
+            StreamReader reader = new StreamReader(path, Encoding.Default);
 
             string text = reader.ReadToEnd();
 
@@ -43,9 +41,7 @@ namespace Dravebex.Word
                 return "";
             }
             
-            string filePath = path;
-
-            StreamReader reader = new StreamReader(filePath, Encoding.Default);
+            StreamReader reader = new StreamReader(path, Encoding.Default);
 
             string text = reader.ReadToEnd();
 
