@@ -18,7 +18,7 @@ namespace Dravebex.Word
 
             words.Clear();
 
-            // Encoding.Default is the system ANSI code page, so files must be saved in it.
+            // Encoding.Default is UTF-8 on .NET Core and later, so files must be saved in it.
             StreamReader reader = new StreamReader(path, Encoding.Default);
 
             string text = reader.ReadToEnd();
